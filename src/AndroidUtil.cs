@@ -1,6 +1,4 @@
 using UnityEngine;
-using PBEnumType;
-using com.ootii.Messages;
 
 public class AndroidUtil : MonoBehaviour
 {

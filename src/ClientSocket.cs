@@ -81,14 +81,14 @@ public class ClientSocket
     }
 
     /// <summary>
-    /// Called from the IO callbacks as well as from Update, while Update drains the same list
-    /// without the mutex.
+    /// Called from the IO callbacks as well as from Update; the list is locked here and while
+    /// Update drains it.
     /// </summary>
     private void addStateCall(SocketState st, string info)
     {
         UpdateStateCall call = new UpdateStateCall();
         call.setCall(st, info);
-        stateCalls.Add(call);
+        lock (stateCalls) stateCalls.Add(call);
     }
 
     public void Start(string ip, int port)
@@ -328,8 +328,9 @@ public class ClientSocket
                 this.addStateCall(SocketState.ConnectFail, "Connection time out!");
             }
         }
-        // Queued callbacks run in order, before the received messages. OnSocketStateChanged is
-        // called here without a null check.
+        // Queued callbacks run in order, before the received messages, under the list's lock.
+        // OnSocketStateChanged is called here without a null check.
+        lock (stateCalls)
         while(stateCalls.Count > 0)
         {
             UpdateStateCall call = stateCalls[0];

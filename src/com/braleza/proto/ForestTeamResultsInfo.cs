@@ -1,6 +1,7 @@
 using ProtoBuf;
 using System;
 using System.Collections.Generic;
+using BattleRankResults = braleza.proto.BattleRankResults;
 
 namespace com.braleza.proto {
   /// <summary>

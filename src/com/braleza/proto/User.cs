@@ -5,6 +5,58 @@ using System.ComponentModel;
 namespace com.braleza.proto
 {
     /// <summary>
+    /// The account as the server keeps it: id, nickname, sex and money. A field equal to its
+    /// default is not sent.
+    /// </summary>
+    [Serializable, ProtoContract(Name = @"User")]
+    public class User : IExtensible
+    {
+        private long _uid;
+        [ProtoMember(1, IsRequired = false, Name = @"uid", DataFormat = DataFormat.TwosComplement)]
+        [DefaultValue(default(long))]
+        public long uid
+        {
+            get { return _uid; }
+            set { _uid = value; }
+        }
+        private string _nickname = string.Empty;
+        [ProtoMember(2, IsRequired = false, Name = @"nickname", DataFormat = DataFormat.Default)]
+        [DefaultValue("")]
+        public string nickname
+        {
+            get { return _nickname; }
+            set { _nickname = value; }
+        }
+        private int _sex;
+        [ProtoMember(3, IsRequired = false, Name = @"sex", DataFormat = DataFormat.TwosComplement)]
+        [DefaultValue(default(int))]
+        public int sex
+        {
+            get { return _sex; }
+            set { _sex = value; }
+        }
+        private int _gold;
+        [ProtoMember(4, IsRequired = false, Name = @"gold", DataFormat = DataFormat.TwosComplement)]
+        [DefaultValue(default(int))]
+        public int gold
+        {
+            get { return _gold; }
+            set { _gold = value; }
+        }
+        private int _gem;
+        [ProtoMember(5, IsRequired = false, Name = @"gem", DataFormat = DataFormat.TwosComplement)]
+        [DefaultValue(default(int))]
+        public int gem
+        {
+            get { return _gem; }
+            set { _gem = value; }
+        }
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    /// <summary>
     /// Nickname change request; an empty nickname is the default and is not sent.
     /// </summary>
     [Serializable, ProtoContract(Name = @"NewNickname")]
