@@ -272,7 +272,9 @@ public class ClientSocket
         if (result.IsCompleted)
         {
             ClientSocket cs = (ClientSocket)result.AsyncState;
-            int readingSize = cs.client.GetStream().EndRead(result);
+            int readingSize = 0;
+            // A socket closed or reset while the read was pending ends the read like a closed stream.
+            try { readingSize = cs.client.GetStream().EndRead(result); } catch (Exception) { }
             GameLog.logNet("onReadResult count " + readingSize);
             // A zero-byte read means the peer closed the stream. The read state is reset and the
             // failure is reported through Update.

@@ -1,23 +1,39 @@
-using System;
 using System.Collections.Generic;
 using UnityEngine;
 
 namespace DataConfig
 {
     /// <summary>
-    /// Reads a config table: the text asset Config/{name}, one row a line, columns split by tabs,
-    /// the id first; the first line names the columns.
+    /// A row of a config table. The table T is the text asset Config/{T}: one row a line, columns
+    /// split by tabs, the id first; the first line names the columns. It is read on first use.
     /// </summary>
-    static class ConfigTable
+    public abstract class ConfigRow<T> where T : ConfigRow<T>, new()
     {
-        internal static Dictionary<int, T> Load<T>(string name, Func<string[], T> makeRow)
+        private static Dictionary<int, T> rows;
+
+        public static Dictionary<int, T> all
         {
-            Dictionary<int, T> rows = new Dictionary<int, T>();
-            TextAsset asset = Resources.Load<TextAsset>("Config/" + name);
+            get { return rows ?? (rows = Load()); }
+        }
+
+        /// <summary>The row with this id, null for an unknown id.</summary>
+        public static T getData(int id)
+        {
+            T row;
+            return all.TryGetValue(id, out row) ? row : null;
+        }
+
+        /// <summary>Takes the row's values from its columns.</summary>
+        protected abstract void read(string[] cols);
+
+        private static Dictionary<int, T> Load()
+        {
+            Dictionary<int, T> table = new Dictionary<int, T>();
+            TextAsset asset = Resources.Load<TextAsset>("Config/" + typeof(T).Name);
             if (asset == null)
             {
-                Debug.LogError("Config table missing: " + name);
-                return rows;
+                Debug.LogError("Config table missing: " + typeof(T).Name);
+                return table;
             }
             string[] lines = asset.text.Replace("\r", "").Split('\n');
             for (int i = 1; i < lines.Length; i++)
@@ -25,125 +41,86 @@ namespace DataConfig
                 if (lines[i].Length > 0)
                 {
                     string[] cols = lines[i].Split('\t');
-                    rows[int.Parse(cols[0])] = makeRow(cols);
+                    T row = new T();
+                    row.read(cols);
+                    table[int.Parse(cols[0])] = row;
                 }
             }
-            return rows;
+            return table;
         }
     }
 
     /// <summary>A level: the experience it costs to reach the next.</summary>
-    public class Level
+    public class Level : ConfigRow<Level>
     {
         public int exp;
 
-        private static Dictionary<int, Level> rows;
-
-        public static Dictionary<int, Level> all
+        protected override void read(string[] cols)
         {
-            get { return rows ?? (rows = ConfigTable.Load("Level", c => new Level { exp = int.Parse(c[1]) })); }
-        }
-
-        public static Level getData(int id)
-        {
-            Level row;
-            return all.TryGetValue(id, out row) ? row : null;
+            exp = int.Parse(cols[1]);
         }
     }
 
     /// <summary>A hero: its power, the power a skill costs, its talent skill and its icon.</summary>
-    public class Hero
+    public class Hero : ConfigRow<Hero>
     {
         public int power;
         public int skillcost;
         public int skill;
         public string icon;
 
-        private static Dictionary<int, Hero> rows;
-
-        public static Dictionary<int, Hero> all
+        protected override void read(string[] cols)
         {
-            get
-            {
-                return rows ?? (rows = ConfigTable.Load("Hero", c => new Hero
-                {
-                    power = int.Parse(c[1]),
-                    skillcost = int.Parse(c[2]),
-                    skill = int.Parse(c[3]),
-                    icon = c[4]
-                }));
-            }
-        }
-
-        public static Hero getData(int id)
-        {
-            Hero row;
-            return all.TryGetValue(id, out row) ? row : null;
+            power = int.Parse(cols[1]);
+            skillcost = int.Parse(cols[2]);
+            skill = int.Parse(cols[3]);
+            icon = cols[4];
         }
     }
 
     /// <summary>A skill: its icon under WestWorld/UI/SkillIcon.</summary>
-    public class Skill
+    public class Skill : ConfigRow<Skill>
     {
         public string icon;
 
-        private static Dictionary<int, Skill> rows;
-
-        public static Dictionary<int, Skill> all
+        protected override void read(string[] cols)
         {
-            get { return rows ?? (rows = ConfigTable.Load("Skill", c => new Skill { icon = c[1] })); }
-        }
-
-        public static Skill getData(int id)
-        {
-            Skill row;
-            return all.TryGetValue(id, out row) ? row : null;
+            icon = cols[1];
         }
     }
 
     /// <summary>A skill effect's values, as "fieldId_value" entries joined by ';' (RoleSkill.SkillFeildName).</summary>
-    public class SpecialSkill
+    public class SpecialSkill : ConfigRow<SpecialSkill>
     {
         public string field;
 
-        private static Dictionary<int, SpecialSkill> rows;
-
-        public static Dictionary<int, SpecialSkill> all
+        protected override void read(string[] cols)
         {
-            get { return rows ?? (rows = ConfigTable.Load("SpecialSkill", c => new SpecialSkill { field = c[1] })); }
-        }
-
-        public static SpecialSkill getData(int id)
-        {
-            SpecialSkill row;
-            return all.TryGetValue(id, out row) ? row : null;
+            field = cols[1];
         }
     }
 
     /// <summary>The words of the interface, by id.</summary>
-    public class Language
+    public class Language : ConfigRow<Language>
     {
         public string text;
 
-        private static Dictionary<int, Language> rows;
-
-        public static Dictionary<int, Language> all
+        protected override void read(string[] cols)
         {
-            get { return rows ?? (rows = ConfigTable.Load("Language", c => new Language { text = c[1] })); }
+            text = cols[1];
         }
     }
 
     /// <summary>The parts of random nicknames: a family part and a given part a row.</summary>
-    public class RandomName
+    public class RandomName : ConfigRow<RandomName>
     {
         public string family;
         public string given;
 
-        private static Dictionary<int, RandomName> rows;
-
-        public static Dictionary<int, RandomName> all
+        protected override void read(string[] cols)
         {
-            get { return rows ?? (rows = ConfigTable.Load("RandomName", c => new RandomName { family = c[1], given = c[2] })); }
+            family = cols[1];
+            given = cols[2];
         }
     }
 }

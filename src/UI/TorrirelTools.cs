@@ -40,8 +40,8 @@ public static class TorrirelUtilTool
     /// <summary>The words with this id in the language table, empty for an unknown id.</summary>
     public static string GetLanguageString(int id)
     {
-        Language row;
-        return Language.all.TryGetValue(id, out row) ? row.text : string.Empty;
+        Language row = Language.getData(id);
+        return row != null ? row.text : string.Empty;
     }
 
     /// <summary>Puts child under parent; unless worldPositionStays, at the parent's place and scale.</summary>
