@@ -30,7 +30,8 @@ public class ResourceContainner
         GameObject hero = Placeholder("hero_" + heroId, pos);
         hero.AddComponent<Player>();
         hero.AddComponent<NavMeshAgent>();
-        hero.AddComponent<Collider>();
+        // The body's sphere reaches above the AI's ray, cast half a unit up.
+        hero.AddComponent<Collider>().radius = 1;
         func(hero);
     }
 

@@ -75,10 +75,6 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         private bool _activeSelf = true;
 
-        public GameObject() : this("New Game Object")
-        {
-        }
-
         public GameObject(string name)
         {
             this.name = name;
