@@ -96,7 +96,8 @@ public class ClientSocket
         client.SendTimeout = 1000;
         client.ReceiveTimeout = 1000;
         // TcpClient is passed as AsyncState so the callback can call EndConnect on it. ResultCon
-        // is set to null on completion, which stops the timeout count in Update.
+        // is set to null on completion, which stops the timeout count in Update; the callback can
+        // run before BeginConnect returns, so Update also counts only while it is not completed.
         this.ResultCon = client.BeginConnect(ip, port, new AsyncCallback((IAsyncResult ar) =>
         {
             this.ResultCon = null;
@@ -318,7 +319,7 @@ public class ClientSocket
     Mutex mutexOnRead;
     public void Update()
     {
-        if(this.ResultCon != null)
+        if(this.ResultCon != null && !this.ResultCon.IsCompleted)
         {
             this.connectTime += Time.deltaTime;
             if(this.connectTime > connectTimeout)

@@ -60,11 +60,9 @@ namespace GameServer
                     new Thread(() => ReadLoop(stream)) { IsBackground = true }.Start();
                 }
             }
-            catch (SocketException)
+            catch (Exception)
             {
-            }
-            catch (ObjectDisposedException)
-            {
+                // Stop ends the listener, and with it this loop.
             }
         }
 

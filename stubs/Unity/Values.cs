@@ -94,11 +94,6 @@ namespace UnityEngine
         {
             return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2);
         }
-
-        public override string ToString()
-        {
-            return string.Format("({0:F1}, {1:F1}, {2:F1})", x, y, z);
-        }
     }
 
     public struct Vector2
@@ -118,29 +113,26 @@ namespace UnityEngine
         public float r;
         public float g;
         public float b;
-        public float a;
 
         public Color(float r, float g, float b)
         {
             this.r = r;
             this.g = g;
             this.b = b;
-            a = 1f;
         }
     }
 
     public struct Resolution
     {
         public int width;
-        public int height;
     }
 
-    /// <summary>The stand-in device has a 1920x1080 screen.</summary>
+    /// <summary>The stand-in device's screen is 1920 pixels wide.</summary>
     public static class Screen
     {
         public static Resolution currentResolution
         {
-            get { return new Resolution { width = 1920, height = 1080 }; }
+            get { return new Resolution { width = 1920 }; }
         }
     }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
@@ -84,6 +85,19 @@ namespace Game.Tests
             return peer.GetStream();
         }
 
+        /// <summary>
+        /// The peer and the game, both known to the server: once the peer gets a request of the
+        /// game, the server relays to the game too.
+        /// </summary>
+        private NetworkStream ServerSide()
+        {
+            NetworkStream stream = Peer();
+            StartGame(server.Port);
+            UserMessagesSender.Instance.SendGetUserActiveData();
+            ReadFrame(stream, NetCode.UserActiveData);
+            return stream;
+        }
+
         private static NetMessage ReadFrame(NetworkStream stream, int code)
         {
             while (true)
@@ -158,8 +172,7 @@ namespace Game.Tests
         [Fact]
         public void ReceivedMessagesReachTheirReceivers()
         {
-            NetworkStream stream = Peer();
-            StartGame(server.Port);
+            NetworkStream stream = ServerSide();
             UserData.Instance.user = new User { uid = 5 };
             List<object> events = new List<object>();
             GameEventHandler keep = args => args.ToMessageArgs<object>(m => events.Add(m));
@@ -232,8 +245,13 @@ namespace Game.Tests
         [Fact]
         public void FrameInPiecesIsReadWhole()
         {
-            NetworkStream stream = Peer();
-            StartGame(server.Port);
+            // The server relays whole frames, so here the test itself sends the pieces.
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            StartGame(((IPEndPoint)listener.LocalEndpoint).Port);
+            peer = listener.AcceptTcpClient();
+            listener.Stop();
+            NetworkStream stream = peer.GetStream();
             SkillEnd got = null;
             GameEventHandler keep = args => args.ToMessageArgs<SkillEnd>(m => got = m);
             GameEventObserver.StopSpSkill += keep;
@@ -258,8 +276,7 @@ namespace Game.Tests
         [Fact]
         public void BadHeaderAndUnknownCodeAreSkipped()
         {
-            NetworkStream stream = Peer();
-            StartGame(server.Port);
+            NetworkStream stream = ServerSide();
             List<SkillEnd> got = new List<SkillEnd>();
             GameEventHandler keep = args => args.ToMessageArgs<SkillEnd>(m => got.Add(m));
             GameEventObserver.StopSpSkill += keep;
@@ -286,8 +303,7 @@ namespace Game.Tests
         [Fact]
         public void OversizedBodyEndsTheConnection()
         {
-            NetworkStream stream = Peer();
-            StartGame(server.Port);
+            NetworkStream stream = ServerSide();
             loadPanel.ShowLoad();
 
             NetMessage big = NetMessage.Create(NetCode.SkillEnd, null);
