@@ -270,8 +270,8 @@ public class BattleData {
                     // 处理开局灵魂火焰值
                     Hero he = Hero.getData(player.heroVo.heroId);
                     if (he != null) {
-                        userPlayer.getCompSkill().powerMax = he.power;
-                        userPlayer.getCompSkill().skillPower = he.skillcost;
+                        player.getCompSkill().powerMax = he.power;
+                        player.getCompSkill().skillPower = he.skillcost;
                     }
                 }
             });

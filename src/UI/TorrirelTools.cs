@@ -106,6 +106,7 @@ public class TorrirelResources
                 novic.conglin_list_go = Pages(go, "conglin");
                 novic.survival_list_go = Pages(go, "survival");
                 novic.page_list_img = Pages(go, "pageImg");
+                Child(go, "movePanel").AddComponent<NovicMovePanel>().main_ui = novic;
                 break;
             case "PlayerInfoChangeNameAndSex":
                 PlayerInfoChangeNameAndSex change = go.AddComponent<PlayerInfoChangeNameAndSex>();

@@ -36,6 +36,7 @@ namespace UnityEngine.AI
         private Vector3 _destination;
         private bool hasPath;
         private bool stopped;
+        private bool arrived;
 
         public Vector3 destination
         {
@@ -44,13 +45,18 @@ namespace UnityEngine.AI
             {
                 _destination = value;
                 hasPath = true;
+                arrived = false;
             }
         }
 
-        /// <summary>Distance left to the destination; 0 with none.</summary>
+        /// <summary>Distance left to the destination; 0 with none, and within the stopping distance once arrived.</summary>
         public float remainingDistance
         {
-            get { return hasPath ? Vector3.Distance(Flat(_destination), Flat(transform.position)) : 0; }
+            get
+            {
+                float left = hasPath ? Vector3.Distance(Flat(_destination), Flat(transform.position)) : 0;
+                return arrived ? System.Math.Min(left, stoppingDistance) : left;
+            }
         }
 
         /// <summary>A straight path is ready at once.</summary>
@@ -74,7 +80,9 @@ namespace UnityEngine.AI
             {
                 return;
             }
-            float step = System.Math.Min(speed * deltaTime, remainingDistance - stoppingDistance);
+            float left = remainingDistance - stoppingDistance;
+            float step = System.Math.Min(speed * deltaTime, left);
+            arrived = step >= left;
             Vector3 dir = Flat(_destination - transform.position).normalized;
             transform.position = transform.position + dir * step;
             velocity = dir * speed;

@@ -308,6 +308,22 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void OfflineHeroesTakeThePowerOfTheirOwnHeroRowOnceTheLocalUserIsAboveLevelOne()
+        {
+            Reset(1, offline: true);
+            RoomPlayer local = Hero(1, 0, 0, 1002);
+            local.lv = 2;
+            Join(local, Hero(2, 20, 0, 1003), Hero(3, -20, 0, 1001));
+
+            foreach (Player p in new[] { Room.getPlayer(1), Room.getPlayer(2), Room.getPlayer(3) })
+            {
+                Hero row = DataConfig.Hero.getData(p.heroVo.heroId);
+                Assert.Equal(row.power, p.getCompSkill().powerMax);
+                Assert.Equal(row.skillcost, p.getCompSkill().skillPower);
+            }
+        }
+
+        [Fact]
         public void AiAttacksTheNearestVisibleFighterAndChasesItOutOfRange()
         {
             Reset(1, offline: true);
@@ -328,6 +344,19 @@ namespace Game.Tests
             Assert.Same(me, ai.CurrentTarget);
             Near(me.transform.position, ai.GetComponent<UnityEngine.AI.NavMeshAgent>().destination);
             Assert.True(ai.transform.position.x < 2.5f);
+
+            // The target walks on to new points; each time the AI arrives, it follows into attack range.
+            foreach (Vector3 next in new[] { new Vector3(-4, 0.1f, 3), new Vector3(-12, 0.1f, 10), new Vector3(-20, 0.1f, 4) })
+            {
+                me.transform.position = next;
+                float nearest = float.MaxValue;
+                for (int frame = 0; frame < 60; frame++)
+                {
+                    Scene.Frames(1);
+                    nearest = System.Math.Min(nearest, Vector3.Distance(next, ai.transform.position));
+                }
+                Assert.True(nearest < 5, "nearest " + nearest);
+            }
         }
 
         [Fact]
@@ -356,15 +385,27 @@ namespace Game.Tests
         public void AiWandersWhenNobodyIsNear()
         {
             Reset(1, offline: true);
-            Join(Hero(1, 0, 0), Hero(2, 30, 0));
+            Join(Hero(1, 0, 0), Hero(2, 60, 0));
             Player ai = Room.getPlayer(2);
             AIController brain = ai.GetComponent<AIController>();
 
-            Scene.Frames(20);
+            // Over 20 s the AI keeps picking new wander points as it arrives at each.
+            Vector3 pick = brain.CurrRandomPos;
+            int lastPickFrame = 0;
+            for (int frame = 1; frame <= 200; frame++)
+            {
+                Scene.Frames(1);
+                if (brain.CurrRandomPos != pick)
+                {
+                    pick = brain.CurrRandomPos;
+                    lastPickFrame = frame;
+                }
+            }
 
+            Assert.True(lastPickFrame > 180, "last new wander point at frame " + lastPickFrame);
             Assert.Null(ai.CurrentTarget);
             Assert.Equal(0, Attacks(ai));
-            Assert.True(Vector3.Distance(new Vector3(30, 0.1f, 0), ai.transform.position) > 0.5f);
+            Assert.True(Vector3.Distance(new Vector3(60, 0.1f, 0), ai.transform.position) > 0.5f);
             Near(brain.CurrRandomPos, ai.GetComponent<UnityEngine.AI.NavMeshAgent>().destination);
         }
 

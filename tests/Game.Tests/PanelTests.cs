@@ -69,7 +69,6 @@ namespace Game.Tests
         private static NovicPanel OpenNovic()
         {
             NovicPanel panel = (NovicPanel)TorrirelUIManager.instance.OpenUI("NovicPanel", MainSceneUI.Instance.getNextPromptId());
-            With<NovicMovePanel>(panel.gameObject, "movePanel").main_ui = panel;
             Scene.Frames(1);
             return panel;
         }
