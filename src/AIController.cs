@@ -115,8 +115,8 @@ public class AIController : MonoBehaviourWithHelper
         Player target = findTaget();
         // Here the fighter still has a target but nobody is visible in range, for example because
         // the target moved into grass or beyond 5 units. Both branches of the random pick give
-        // true, so goToTarget always ends up true in this case.
-        if (player.CurrentTarget != null && target == null) {
+        // true, so goToTarget always ends up true in this case. A dead target is not kept.
+        if (player.CurrentTarget != null && !player.CurrentTarget.IsDead && target == null) {
             if (goToTarget) { // do goto
 
                 goToTargetTimeDt += Time.deltaTime;
@@ -272,7 +272,7 @@ public class AIController : MonoBehaviourWithHelper
 
         Player target = null;
         foreach (Player p in PlayerList) {
-            if (p != null && p != player  && !p.IsInGrass) {
+            if (p != null && p != player  && !p.IsInGrass && !p.IsDead) {
                 float f = Vector3.Distance(p.transform.position, player.transform.position);
                 // Ties go to the fighter that comes later in PlayerList, because of the <=.
                 if (f < 5 && f <= minDist) {

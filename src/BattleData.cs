@@ -371,11 +371,12 @@ public class BattleData {
                 ItemCube cube = obj.GetComponent<ItemCube>();
                 if (cube != null) {
                     // ItemCube objects handle their own removal and report true. Objects without
-                    // one are destroyed directly and the method reports false.
+                    // one are destroyed directly and forgotten, and the method reports false.
                     cube.bDoDestroy = true;
                     return true;
                 } else {
                     DestoryHelper.Destory(obj, 0, true);
+                    itemCreated.Remove(posId);
                 }
             }
         }

@@ -308,7 +308,16 @@ public class ClientSocket
         if (result.IsCompleted)
         {
             ClientSocket cs = (ClientSocket)result.AsyncState;
-            cs.client.GetStream().EndWrite(result);
+            try
+            {
+                cs.client.GetStream().EndWrite(result);
+            }
+            catch (System.Exception ex)
+            {
+                // A failed send, or a socket closed under it, is reported like a lost connection.
+                this.addStateCall(SocketState.ConnectFail, "Send failed! " + ex.Message + " " + this.Name);
+                Over = true;
+            }
             isWriting = false;
             GameLog.logNet(" " + this.writeList.Count + " msg wait for send.");
         }

@@ -114,9 +114,12 @@ public class NovicPanel : TorrirelUIBase {
 			survival_list_go[i].gameObject.transform.localPosition = new Vector3(1366f , survival_list_go[i].gameObject.transform.localPosition.y , 0);
 		}
 
-		// Only the conglin list's page 0 is moved back to x 0 here. This needs at least one entry
-		// in that list.
+		// Page 0 of each list is moved back to x 0 here. This needs at least one entry in each
+		// list.
 		conglin_list_go[0].gameObject.transform.localPosition = new Vector3(0 , conglin_list_go[0].gameObject.transform.localPosition.y , 0);
+		Melee_list_go[0].gameObject.transform.localPosition = new Vector3(0 , Melee_list_go[0].gameObject.transform.localPosition.y , 0);
+		endLess_list_go[0].gameObject.transform.localPosition = new Vector3(0 , endLess_list_go[0].gameObject.transform.localPosition.y , 0);
+		survival_list_go[0].gameObject.transform.localPosition = new Vector3(0 , survival_list_go[0].gameObject.transform.localPosition.y , 0);
 
 		for (int i = 0 ; i < page_list_img.Count ; i ++)
 		{
@@ -171,27 +174,27 @@ public class NovicPanel : TorrirelUIBase {
 		case 0:
 			for (int i = 0 ; i < Melee_list_go.Count ; i ++)
 			{
-				// Page i goes to (i - page_id) * width. With width 1920 and page_id 1, pages land
-				// at -1920, 0 and 1920.
-				Melee_list_go[i].GetComponent<RectTransform>().DOLocalMoveX((i - page_id) *  Screen.currentResolution.width , 0.3f , false).SetEase(Ease.OutCubic).Play();
+				// Page i goes to (i - page_id) * 1366, the width the pages are parked at. With
+				// page_id 1, pages land at -1366, 0 and 1366.
+				Melee_list_go[i].GetComponent<RectTransform>().DOLocalMoveX((i - page_id) *  1366f , 0.3f , false).SetEase(Ease.OutCubic).Play();
 			}
 			break;
 		case 1:
 			for (int i = 0 ; i < endLess_list_go.Count ; i ++)
 			{
-				endLess_list_go[i].GetComponent<RectTransform>().DOLocalMoveX((i - page_id) *  Screen.currentResolution.width , 0.3f , false).SetEase(Ease.OutCubic).Play();
+				endLess_list_go[i].GetComponent<RectTransform>().DOLocalMoveX((i - page_id) *  1366f , 0.3f , false).SetEase(Ease.OutCubic).Play();
 			}
 			break;
 		case 2:
 			for (int i = 0 ; i < conglin_list_go.Count ; i ++)
 			{
-				conglin_list_go[i].GetComponent<RectTransform>().DOLocalMoveX((i - page_id) *  Screen.currentResolution.width , 0.3f , false).SetEase(Ease.OutCubic).Play();
+				conglin_list_go[i].GetComponent<RectTransform>().DOLocalMoveX((i - page_id) *  1366f , 0.3f , false).SetEase(Ease.OutCubic).Play();
 			}
 			break;
 		case 3:
 			for (int i = 0 ; i < survival_list_go.Count ; i ++)
 			{
-				survival_list_go[i].GetComponent<RectTransform>().DOLocalMoveX((i - page_id) *  Screen.currentResolution.width , 0.3f , false).SetEase(Ease.OutCubic).Play();
+				survival_list_go[i].GetComponent<RectTransform>().DOLocalMoveX((i - page_id) *  1366f , 0.3f , false).SetEase(Ease.OutCubic).Play();
 			}
 			break;
 		}

@@ -38,7 +38,8 @@ public class PlayerInfoChangeNameAndSex : TorrirelUIBase {
 		MainSceneUI.Instance.setShopSdkBI("gold" , UserData.Instance.user.gold ,1, "earning" , "初始获得" , "基础数据" , "金币");
 		// Removed again in OnDestroy, or by GetUpNameAndSex once the object reports destroyed.
 		GameEventObserver.UpDatePlayerInfoUser += GetUpNameAndSex;
-		OnSetSex(change_sex);
+		// The stored sex is shown; a user with none yet gets the default.
+		OnSetSex(UserData.Instance.user.sex != 0 ? UserData.Instance.user.sex : change_sex);
 		selfdom_info_text.text = UserData.Instance.user.nickname;
 		TorrirelUtilTool.setNewUserGuideNum(UserData.Instance.user.uid , GameConst.NewUserGuideCode.CheckInlongin_Panel , true);
 	}

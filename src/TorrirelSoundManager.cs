@@ -108,8 +108,12 @@ public class TorrirelSoundManager : MonoBehaviour
             return;
         }
         // The name is queued even when it isn't played here. Only PlayAudioEffect2 drains this
-        // queue.
+        // queue; as there, only the last two names are kept, so it does not grow while undrained.
         audioList.Add(audioEffectName);
+        if (audioList.Count > 2)
+        {
+            audioList.RemoveRange(0, audioList.Count - 2);
+        }
         if (_soundDictionary.ContainsKey(audioEffectName))
         {
             audioSourceEffect.clip = _soundDictionary[audioEffectName];

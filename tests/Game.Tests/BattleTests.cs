@@ -410,6 +410,30 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AiDropsADeadTargetWhenNobodyElseIsNear()
+        {
+            Reset(1, offline: true);
+            Join(Hero(1, 40, 0), Hero(2, 0, 0), Hero(3, 3, 0));
+            Player me = Room.getPlayer(1);
+            Player ai = Room.getPlayer(2);
+            Player other = Room.getPlayer(3);
+            Scene.Frames(3);
+            Assert.Same(other, ai.CurrentTarget);
+
+            other.setDead();
+            Scene.Frames(3);
+            Assert.Null(ai.CurrentTarget);
+
+            // The local player stays in the list when it dies.
+            me.transform.position = ai.transform.position + new Vector3(-2, 0, 0);
+            Scene.Frames(3);
+            Assert.Same(me, ai.CurrentTarget);
+            me.setDead();
+            Scene.Frames(3);
+            Assert.Null(ai.CurrentTarget);
+        }
+
+        [Fact]
         public void DeadAiLeavesTheListLosesItsHeadBarAndLeavesTheRoom()
         {
             Reset(1, offline: true);

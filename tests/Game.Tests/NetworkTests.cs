@@ -145,6 +145,10 @@ namespace Game.Tests
             Assert.Equal(GameConst.GameServerConnect, results[0].Name);
             Assert.EndsWith(":" + server.Port, results[0].Info);
             Assert.True(NetWorkController.Ins().IsConnected(GameConst.GameServerConnect));
+
+            // A connect that is done counts no timeout, however long the game runs on.
+            Scene.Frames(3, 4f);
+            Assert.Single(results);
         }
 
         [Fact]
@@ -315,6 +319,27 @@ namespace Game.Tests
             Assert.False(results[1].Success);
             Assert.Contains("too large", results[1].Info);
             Assert.False(loadPanel.networkingload_go.activeSelf);
+        }
+
+        [Fact]
+        public void ServerResetDuringASendReportsTheFailedSend()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            StartGame(((IPEndPoint)listener.LocalEndpoint).Port);
+            peer = listener.AcceptTcpClient();
+            listener.Stop();
+
+            // More than the socket buffers hold, so the write is still pending when the server resets.
+            NetMessage big = NetMessage.Create(NetCode.SkillEnd, null);
+            big.Body = new byte[32 * 1024 * 1024];
+            NetWorkController.Ins().SendMessage(GameConst.GameServerConnect, big);
+            Pump(() => false, 0.2);
+            peer.Client.LingerState = new LingerOption(true, 0);
+            peer.Close();
+            peer = null;
+
+            Assert.True(Pump(() => results.Exists(r => !r.Success && r.Info.StartsWith("Send failed!"))));
         }
 
         [Fact]

@@ -148,15 +148,15 @@ namespace Game.Tests
 
             Arrow(panel, 1);
             Assert.Equal(1, ShownPage(panel));
-            Assert.Equal(new float[] { -1920, 0, 1920 }, Xs(panel.Melee_list_go));
+            Assert.Equal(new float[] { -1366, 0, 1366 }, Xs(panel.Melee_list_go));
             Assert.Equal(new float[] { 0, 1366, 1366 }, Xs(panel.endLess_list_go));
 
             Swipe(panel, 800, 600);
             Assert.Equal(2, ShownPage(panel));
-            Assert.Equal(new float[] { -3840, -1920, 0 }, Xs(panel.Melee_list_go));
+            Assert.Equal(new float[] { -2732, -1366, 0 }, Xs(panel.Melee_list_go));
             Swipe(panel, 600, 800);
             Assert.Equal(1, ShownPage(panel));
-            Assert.Equal(new float[] { -1920, 0, 1920 }, Xs(panel.Melee_list_go));
+            Assert.Equal(new float[] { -1366, 0, 1366 }, Xs(panel.Melee_list_go));
         }
 
         [Fact]
@@ -167,7 +167,7 @@ namespace Game.Tests
             NovicPanel panel = OpenNovic();
             Arrow(panel, -1);
             Assert.Equal(0, ShownPage(panel));
-            Assert.Equal(new float[] { 0, 1920, 3840 }, Xs(panel.Melee_list_go));
+            Assert.Equal(new float[] { 0, 1366, 2732 }, Xs(panel.Melee_list_go));
 
             Arrow(panel, 1);
             Swipe(panel, 600, 450);
@@ -176,7 +176,12 @@ namespace Game.Tests
 
             Arrow(panel, 1, 3);
             Assert.Equal(2, ShownPage(panel));
-            Assert.Equal(new float[] { -3840, -1920, 0 }, Xs(panel.Melee_list_go));
+            Assert.Equal(new float[] { -2732, -1366, 0 }, Xs(panel.Melee_list_go));
+
+            // Opened again, the panel shows its first page in place.
+            panel.Init(0);
+            Assert.Equal(0, ShownPage(panel));
+            Assert.Equal(new float[] { 0, 1366, 1366 }, Xs(panel.Melee_list_go));
         }
 
         [Fact]
@@ -219,7 +224,7 @@ namespace Game.Tests
             NovicPanel next = NovicPanel.instance;
 
             Arrow(next, 1);
-            Assert.Equal(new float[] { -1920, 0, 1920 }, Xs(next.endLess_list_go));
+            Assert.Equal(new float[] { -1366, 0, 1366 }, Xs(next.endLess_list_go));
             Assert.Equal(new float[] { 0, 1366, 1366 }, Xs(next.Melee_list_go));
         }
 
@@ -277,6 +282,21 @@ namespace Game.Tests
             MessageDispather.ResolveAndDispatch(GameConst.GameServerConnect, NetMessage.Create(NetCode.ChangeUserInfo, reply));
             Assert.Equal(string.Empty, ui.prompt_text.text);
             Assert.Equal(2, sent.All.Count);
+        }
+
+        [Fact]
+        public void NameAndSexOpensWithTheStoredSexAndSavesIt()
+        {
+            NewUser("老王");
+            UserData.Instance.user.sex = 1;
+            TorrirelUIManager ui = MainScene();
+            using Sent sent = new Sent();
+            PlayerInfoChangeNameAndSex panel = (PlayerInfoChangeNameAndSex)ui.OpenUI("PlayerInfoChangeNameAndSex", 0);
+            Assert.True(panel.change_sex_male_go.activeSelf);
+            Assert.Equal(1, UserData.Instance.user.sex);
+
+            panel.OnChangePlayerSex();
+            Assert.Equal(1, sent.Body<ChangeUserInfo>(NetCode.ChangeUserInfo).sex);
         }
 
         [Fact]
