@@ -170,7 +170,7 @@ public class ClientSocket
                 buf[i] = this.readBuf[i];
             }
             msg.Body = buf;
-			MSG_COUNT_RECV_BYTE += buf.Length + 18;
+			MSG_COUNT_RECV_BYTE += buf.Length + NetMessage.HeaderSize;
         }
         
         readList.Add(msg);
@@ -191,7 +191,7 @@ public class ClientSocket
     {
         GameLog.logNet("Data Read size = " + readingSize + "  (header)");
         cs.readSize += readingSize;
-        if (readSize == 18)
+        if (readSize == NetMessage.HeaderSize)
         {
             cs.switchReadBody();
             // The header is parsed from readBuf before the body read can overwrite it.
@@ -206,7 +206,7 @@ public class ClientSocket
                     // is read right away.
                     cs.switchReadHeader();
                     cs.addNewMsg();
-                    needRead = 18;
+                    needRead = NetMessage.HeaderSize;
                 }
                 else if (headerProcesing.BodyLen > cs.readBuf.Length)
                 {
@@ -232,12 +232,12 @@ public class ClientSocket
                 cs.switchReadHeader();
                 // An invalid header is discarded as a whole, and reading goes on from the next 18
                 // bytes with no resync.
-                streamRead(client, cs.readBuf, 0, 18);
+                streamRead(client, cs.readBuf, 0, NetMessage.HeaderSize);
             }
         }
         else
         {
-            streamRead(client, cs.readBuf, readSize, 18 - cs.readSize);//再次读取头
+            streamRead(client, cs.readBuf, readSize, NetMessage.HeaderSize - cs.readSize);//再次读取头
         }
     }
 
@@ -255,7 +255,7 @@ public class ClientSocket
             if (client.GetStream().CanRead)
             {
                 isReading = true;
-                streamRead(client, cs.readBuf, 0, 18);//开始读头
+                streamRead(client, cs.readBuf, 0, NetMessage.HeaderSize);//开始读头
             }
             else
                 isReading = false;
@@ -375,7 +375,7 @@ public class ClientSocket
                         isReading = true;
                         // Only one read is started per connection. Later reads are chained from
                         // the read callbacks.
-                        streamRead(client, this.readBuf, 0, 18);//开始读头
+                        streamRead(client, this.readBuf, 0, NetMessage.HeaderSize);//开始读头
                     }
                     if (client.GetStream().CanWrite && isWriting == false)
                     {

@@ -153,7 +153,7 @@ public class NetWorkController
         ClientSocket cs;
         if(clientList.TryGetValue(realArgs.ConnectName, out cs))
         {
-		    cs.SendData(realArgs.Msg as NetMessage);
+		    cs.SendData(realArgs.Msg);
         }
     }
     #endregion

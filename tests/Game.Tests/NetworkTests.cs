@@ -262,7 +262,7 @@ namespace Game.Tests
             try
             {
                 byte[] frame = NetMessage.Create(NetCode.SkillEnd, new SkillEnd { playerId = 123456789, skillId = 4 }).MessageBytes();
-                foreach (int[] piece in new[] { new[] { 0, 7 }, new[] { 7, 18 }, new[] { 18, 20 }, new[] { 20, frame.Length } })
+                foreach (int[] piece in new[] { new[] { 0, 7 }, new[] { 7, NetMessage.HeaderSize }, new[] { NetMessage.HeaderSize, 20 }, new[] { 20, frame.Length } })
                 {
                     stream.Write(frame, piece[0], piece[1] - piece[0]);
                     Pump(() => false, 0.1);
