@@ -273,10 +273,10 @@ public class AIController : MonoBehaviourWithHelper
         Player target = null;
         foreach (Player p in PlayerList) {
             if (p != null && p != player  && !p.IsInGrass && !p.IsDead) {
-                float f = Vector3.Distance(p.transform.position, player.transform.position);
+                float dist = Vector3.Distance(p.transform.position, player.transform.position);
                 // Ties go to the fighter that comes later in PlayerList, because of the <=.
-                if (f < 5 && f <= minDist) {
-                    minDist = f;
+                if (dist < 5 && dist <= minDist) {
+                    minDist = dist;
                     target = p;
                 }
             }

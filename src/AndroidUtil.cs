@@ -130,8 +130,7 @@ public class AndroidUtil : MonoBehaviour
 		}
 
 		// Java exposes these as getStr*, unlike the C# names.
-		string jstrResult = plugin.Call<string> ("getStrAddress");
-		return jstrResult;
+		return plugin.Call<string> ("getStrAddress");
 	}
 
 	// 获取国家
@@ -141,8 +140,7 @@ public class AndroidUtil : MonoBehaviour
 			return string.Empty;
 		}
 
-		string jstrResult = plugin.Call<string> ("getStrCountry");
-		return jstrResult;
+		return plugin.Call<string> ("getStrCountry");
 	}
 
 	// 获取省份
@@ -152,8 +150,7 @@ public class AndroidUtil : MonoBehaviour
 			return string.Empty;
 		}
 
-		string jstrResult = plugin.Call<string> ("getStrProvince");
-		return jstrResult;
+		return plugin.Call<string> ("getStrProvince");
 	}
 
 	// 获取城市
@@ -163,8 +160,7 @@ public class AndroidUtil : MonoBehaviour
 			return string.Empty;
 		}
 
-		string jstrResult = plugin.Call<string> ("getStrCity");
-		return jstrResult;
+		return plugin.Call<string> ("getStrCity");
 	}
 
 	// 获取邮编
@@ -174,8 +170,7 @@ public class AndroidUtil : MonoBehaviour
 			return string.Empty;
 		}
 
-		string jstrResult = plugin.Call<string> ("getStrCityCode");
-		return jstrResult;
+		return plugin.Call<string> ("getStrCityCode");
 	}
 
 	// 搜索回调

@@ -253,9 +253,9 @@ public class BattleData {
         // Offline, there is no server skill data, so skills come from local tables. The callback
         // gives the new hero one random skill for each level the local user has above 1.
         if (IsOfflineMode) {
-            Level le = Level.getData(roomPlayer.lv);
-            if (le != null) {
-                player.heroVo.costExp = le.exp;
+            Level level = Level.getData(roomPlayer.lv);
+            if (level != null) {
+                player.heroVo.costExp = level.exp;
             }
             player.setStartSkill(player.heroVo.heroId);//初始化天赋技能
             getPlayer(UserData.Instance.user.uid, userPlayer => {
@@ -268,10 +268,10 @@ public class BattleData {
                     }
 
                     // 处理开局灵魂火焰值
-                    Hero he = Hero.getData(player.heroVo.heroId);
-                    if (he != null) {
-                        player.getCompSkill().powerMax = he.power;
-                        player.getCompSkill().skillPower = he.skillcost;
+                    Hero hero = Hero.getData(player.heroVo.heroId);
+                    if (hero != null) {
+                        player.getCompSkill().powerMax = hero.power;
+                        player.getCompSkill().skillPower = hero.skillcost;
                     }
                 }
             });
@@ -439,9 +439,8 @@ public class BattleData {
 
    public  bool getNearEnemy(float minDis, Player at, PlayerGetFunc func) {
         Player p = null;
-        float curMInDis = minDis;
+        float curMinDis = minDis;
         foreach (KeyValuePair<long, Player> item in playerCreated) {
-            bool checkNext = false;
             if (item.Value == null || item.Value.IsDead) {
                 continue;
             }
@@ -460,8 +459,8 @@ public class BattleData {
             // strictly inside it.
             if ((at.TeamId == item.Value.TeamId && at.TeamId == 0) || at.TeamId != item.Value.TeamId) {              
                 float dis = Vector3.Distance(item.Value.gameObject.transform.position, at.gameObject.transform.position);
-                if (dis < curMInDis) {
-                    curMInDis = dis;
+                if (dis < curMinDis) {
+                    curMinDis = dis;
                     p = item.Value;
                 }
             }

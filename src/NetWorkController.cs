@@ -50,9 +50,9 @@ public class NetWorkController
     public void Update()
     {
         int oldCount = clientList.Count;
-        foreach(KeyValuePair<int, ClientSocket> key in clientList)
+        foreach(KeyValuePair<int, ClientSocket> entry in clientList)
         {
-		    key.Value.Update ();
+		    entry.Value.Update ();
             // A socket callback can add or remove sockets, which would break this enumeration;
             // once the count changes or a socket was added or closed, the rest of the sockets wait
             // for the next frame.
@@ -71,9 +71,9 @@ public class NetWorkController
         GameEvent.GameEventObserver.RequestSocketConnect -= OnRequestSocketConnect;
         GameEvent.GameEventObserver.RequestSendNetMessage -= OnRequestSendNetMessage;
         GameEvent.GameEventObserver.CloseSocketConnect -= OnCloseSocketConnect;
-        foreach (KeyValuePair<int, ClientSocket> key in clientList)
+        foreach (KeyValuePair<int, ClientSocket> entry in clientList)
         {
-            key.Value.Close();
+            entry.Value.Close();
         }
         clientList.Clear();
     }
@@ -113,9 +113,9 @@ public class NetWorkController
     }
     public void CloseAllClientSocket()
     {
-        foreach (KeyValuePair<int, ClientSocket> key in clientList)
+        foreach (KeyValuePair<int, ClientSocket> entry in clientList)
         {
-            key.Value.Close();
+            entry.Value.Close();
         }
         clientList.Clear();
     }
@@ -128,9 +128,9 @@ public class NetWorkController
     {
         GameEvent.GameEventObserver.RequestSocketConnect -= OnRequestSocketConnect;
         GameEvent.GameEventObserver.RequestSendNetMessage -= OnRequestSendNetMessage;
-        foreach (KeyValuePair<int, ClientSocket> key in clientList)
+        foreach (KeyValuePair<int, ClientSocket> entry in clientList)
         {
-            key.Value.Close();
+            entry.Value.Close();
         }
     }
 

@@ -26,16 +26,16 @@ public class NovicMovePanel : MonoBehaviour ,IPointerDownHandler, IPointerUpHand
 		if (is_move_point)
 		{
 			is_move_point = false;
-			float xxx = eventData.position.x - point_Down.x;
+			float move_x = eventData.position.x - point_Down.x;
 			// A drag of more than 150 pixels to the right goes back one page, and to the left goes
 			// forward. Shorter drags do nothing.
-			if (xxx > move_max_num)
+			if (move_x > move_max_num)
 			{
 				if (main_ui)
 				{
 					main_ui.OnArrowClick(-1);
 				}
-			} else if (xxx < (-1 * move_max_num))
+			} else if (move_x < (-1 * move_max_num))
 			{
 				if (main_ui) 
 				{

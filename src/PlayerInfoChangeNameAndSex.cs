@@ -88,10 +88,8 @@ public class PlayerInfoChangeNameAndSex : TorrirelUIBase {
 
 	public void RandomName()
 	{
-		string xxx = UserData.Instance.GenRandomName();
-
 		// The random name is only stored locally. It reaches the server through OnChangePlayerSex.
-		UserData.Instance.user.nickname = xxx;
+		UserData.Instance.user.nickname = UserData.Instance.GenRandomName();
 		selfdom_info_text.text = UserData.Instance.user.nickname;
 	}
 

@@ -25,8 +25,8 @@ public class PlayerInfoHeadItem : MonoBehaviour {
 	{
 		item_id = _id;
 		// Uses the "_1" icon variant, unlike the battle history row's hero icon.
-		string xx = string.Format("WestWorld/UI/HeroIcon/{0}_1" , TorrirelUtilTool.GetHeadIconNameID(item_id));
-		item_icon.sprite = Resources.Load(xx , typeof(Sprite)) as Sprite;
+		string icon_path = string.Format("WestWorld/UI/HeroIcon/{0}_1" , TorrirelUtilTool.GetHeadIconNameID(item_id));
+		item_icon.sprite = Resources.Load(icon_path , typeof(Sprite)) as Sprite;
 		item_right_go.SetActive(PlayerInfoPlane.Instance.change_head_id == item_id);
 		item_butt_go.SetActive(PlayerInfoPlane.Instance.change_head_id != item_id);
 	}

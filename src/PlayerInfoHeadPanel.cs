@@ -74,13 +74,13 @@ public class PlayerInfoHeadPanel : MonoBehaviour {
 					if (item_head != null)
 					{
 						TorrirelUtilTool.AttachToParent(item_head , headItem_parent_go , false);
-						PlayerInfoSelectHead item_go = item_head.GetComponent<PlayerInfoSelectHead>();
-                    	if (item_go != null)
+						PlayerInfoSelectHead select_head = item_head.GetComponent<PlayerInfoSelectHead>();
+                    	if (select_head != null)
                     	{
-                    		head_item_list.Add(item_go);
-                    		item_go.setInit(UserData.Instance.shopData.good[i] , from_Playerinfo_or_perfer);
+                    		head_item_list.Add(select_head);
+                    		select_head.setInit(UserData.Instance.shopData.good[i] , from_Playerinfo_or_perfer);
                     		// The delegate is set only on creation, and reused items keep it.
-                    		item_go.delegateSelectHeadId = OnSelectHeadIDClick;
+                    		select_head.delegateSelectHeadId = OnSelectHeadIDClick;
                     	}
 					}
 				}

@@ -75,8 +75,7 @@ public class PlayerInfoItemPlane : MonoBehaviour {
 				System.DateTime dtStart = new System.DateTime(1970,1,1,0,0,0,0).ToLocalTime();//当地时区
 				System.DateTime dtEnd = dtStart.AddSeconds(exploit.time / 1000);
 				
-				string xx = string.Format("{0:yyyy/M/d HH:mm:ss}" , dtEnd);
-				return string.Format("{0}", xx);
+				return string.Format("{0:yyyy/M/d HH:mm:ss}" , dtEnd);
 			}
 			return string.Empty;
 		}
@@ -162,8 +161,8 @@ public class PlayerInfoItemPlane : MonoBehaviour {
 		exploit = _data;
 
 		// _data must not be null. The hero icon path has no suffix.
-		string ss = string.Format("WestWorld/UI/HeroIcon/{0}" , TorrirelUtilTool.GetHeadIconNameID(exploit.heroId));
-		ranking_head_icon_go.sprite = Resources.Load(ss , typeof(Sprite)) as Sprite;
+		string head_icon_path = string.Format("WestWorld/UI/HeroIcon/{0}" , TorrirelUtilTool.GetHeadIconNameID(exploit.heroId));
+		ranking_head_icon_go.sprite = Resources.Load(head_icon_path , typeof(Sprite)) as Sprite;
 
 		// In ranked mode, roomRank is a result rather than a placing: 0 is a draw, 1 a win,
 		// anything else a loss.
@@ -191,8 +190,8 @@ public class PlayerInfoItemPlane : MonoBehaviour {
 			{
 				ranking_id_go.SetActive(true);
 				// Ranks below 4 load a medal sprite named after the rank, for example No_2.
-				string ss1 = string.Format("WestWorld/UI/Button/No_{0}" , exploit.roomRank);
-				ranking_id_go.GetComponent<UnityEngine.UI.Image>().sprite = Resources.Load(ss1 , typeof(Sprite)) as Sprite;
+				string medal_path = string.Format("WestWorld/UI/Button/No_{0}" , exploit.roomRank);
+				ranking_id_go.GetComponent<UnityEngine.UI.Image>().sprite = Resources.Load(medal_path , typeof(Sprite)) as Sprite;
 				show_ranking_id.color = new Color(1f , 1f , 1f);
 			}else{
 				ranking_id_go.SetActive(false);
@@ -206,16 +205,16 @@ public class PlayerInfoItemPlane : MonoBehaviour {
 			if (exploit.skills != null && i < exploit.skills.Count)
 			{
 				DataConfig.Skill item_skill_data = DataConfig.Skill.getData(exploit.skills[i]);
-				string xx = string.Empty;
+				string skill_icon_path = string.Empty;
 				if (item_skill_data != null)
 				{
-					xx = string.Format("WestWorld/UI/SkillIcon/{0}" , item_skill_data.icon);
+					skill_icon_path = string.Format("WestWorld/UI/SkillIcon/{0}" , item_skill_data.icon);
 				}
-				if (string.IsNullOrEmpty(xx))
+				if (string.IsNullOrEmpty(skill_icon_path))
 				{
 					show_skill_icon_list[i].SetActive(false);
 				}else{
-					show_skill_icon_list[i].GetComponent<UnityEngine.UI.Image>().sprite = Resources.Load(xx , typeof(Sprite)) as Sprite;
+					show_skill_icon_list[i].GetComponent<UnityEngine.UI.Image>().sprite = Resources.Load(skill_icon_path , typeof(Sprite)) as Sprite;
 					show_skill_icon_list[i].SetActive(true);
 				}
 				// Without a matching level entry, the slot keeps its previous level text. The
