@@ -1,5 +1,5 @@
-// Stand-in for Unity's value types and static services (Vector3, Vector2, Color, Screen, Time,
-// Debug, Random, PlayerPrefs). Unity cannot run here; these keep the members the game calls.
+// Stand-in for Unity's value types and static services (Vector3, Vector2, Color, Time, Debug,
+// Random, PlayerPrefs). Unity cannot run here; these keep the members the game calls.
 using System;
 using System.Collections.Generic;
 
@@ -119,20 +119,6 @@ namespace UnityEngine
             this.r = r;
             this.g = g;
             this.b = b;
-        }
-    }
-
-    public struct Resolution
-    {
-        public int width;
-    }
-
-    /// <summary>The stand-in device's screen is 1920 pixels wide.</summary>
-    public static class Screen
-    {
-        public static Resolution currentResolution
-        {
-            get { return new Resolution { width = 1920 }; }
         }
     }
 
