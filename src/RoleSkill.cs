@@ -101,15 +101,15 @@ public class RoleSkill : MonoBehaviour
             this.skillValueMap.Clear();
             DataConfig.SpecialSkill item = DataConfig.SpecialSkill.getData(skillId);
             //拆组字符串
-            char[] entry_separator = { ';' };
-            string[] skillFieldList = item.field.Split(entry_separator);
-            char[] pair_separator = { '_' };
+            char[] entrySeparator = { ';' };
+            string[] skillFieldList = item.field.Split(entrySeparator);
+            char[] pairSeparator = { '_' };
 
             for(int i=0;i<skillFieldList.Length;++i)
             {
                 // Each entry is "id_value". For example, "9002_3;9003_2" gives lifeTime 3 and a
                 // uniform trigger scale of 2. Entries without exactly one '_' are skipped.
-                string[] pair = skillFieldList[i].Split(pair_separator);
+                string[] pair = skillFieldList[i].Split(pairSeparator);
                 if (pair.Length != 2)continue;
                 SkillFeildName sfn = (SkillFeildName)int.Parse(pair[0]);
                 float value = float.Parse(pair[1]);
