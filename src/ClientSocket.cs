@@ -291,13 +291,24 @@ public class ClientSocket
             }
             else
             {
-                if (readingHead)
+                // A socket closed while the chain runs ends the chain; the failure is reported
+                // through Update like a failed send.
+                try
                 {
-                    readHead(cs, readingSize);
+                    if (readingHead)
+                    {
+                        readHead(cs, readingSize);
+                    }
+                    else if (readingBody)
+                    {
+                        readBody(cs, readingSize);
+                    }
                 }
-                else if (readingBody)
+                catch (System.Exception ex)
                 {
-                    readBody(cs, readingSize);
+                    isReading = false;
+                    this.Over = true;
+                    this.addStateCall(SocketState.ConnectFail, "Read failed! " + ex.Message + " " + this.Name);
                 }
             }
         }

@@ -394,18 +394,23 @@ namespace Game.Tests
             int lastPickFrame = 0;
             for (int frame = 1; frame <= 200; frame++)
             {
+                float before = Vector3.Distance(pick, ai.transform.position);
                 Scene.Frames(1);
                 if (brain.CurrRandomPos != pick)
                 {
                     pick = brain.CurrRandomPos;
                     lastPickFrame = frame;
                 }
+                else if (before > AIController.StopDist)
+                {
+                    // A wander point beyond the stopping distance is walked toward, frame by frame.
+                    Assert.True(Vector3.Distance(pick, ai.transform.position) < before, "no step toward the wander point at frame " + frame);
+                }
             }
 
             Assert.True(lastPickFrame > 180, "last new wander point at frame " + lastPickFrame);
             Assert.Null(ai.CurrentTarget);
             Assert.Equal(0, Attacks(ai));
-            Assert.True(Vector3.Distance(new Vector3(60, 0.1f, 0), ai.transform.position) > 0.5f);
             Near(brain.CurrRandomPos, ai.GetComponent<UnityEngine.AI.NavMeshAgent>().destination);
         }
 

@@ -231,6 +231,49 @@ namespace Game.Tests
             Assert.False(NetWorkController.Ins().IsConnected(2));
             Pump(() => false, 0.5);
             Assert.Equal(3, results.Count);
+
+            // A close that lands inside the read chain, between a read's callback and the next
+            // read, ends that chain and not the program.
+            GameEventObserver.Dispatch(GameEventObserver.RequestSocketConnect, new RequestSocketConnectArgs { Name = 3, Ip = "127.0.0.1", Port = server.Port });
+            Assert.True(Pump(() => results.Count == 4));
+            TextWriter console = Console.Out;
+            CloseOnHeaderRead log = new CloseOnHeaderRead(3);
+            Console.SetOut(log);
+            try
+            {
+                NetWorkController.Ins().SendMessage(3, NetMessage.Create(NetCode.SkillEnd, new SkillEnd { playerId = 1 }));
+                Assert.True(log.Closed.Wait(5000));
+                Pump(() => false, 0.3);
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            Assert.False(NetWorkController.Ins().IsConnected(3));
+        }
+
+        /// <summary>
+        /// The console while the game logs: the log line of a header read, written on the socket's
+        /// IO thread before the next read starts, closes the connection there.
+        /// </summary>
+        private sealed class CloseOnHeaderRead : StringWriter
+        {
+            private readonly int name;
+            public readonly ManualResetEventSlim Closed = new ManualResetEventSlim();
+
+            public CloseOnHeaderRead(int name)
+            {
+                this.name = name;
+            }
+
+            public override void WriteLine(string value)
+            {
+                if (!Closed.IsSet && value.EndsWith("(header)"))
+                {
+                    GameEventObserver.Dispatch(GameEventObserver.CloseSocketConnect, new RequestSocketConnectArgs { Name = name });
+                    Closed.Set();
+                }
+            }
         }
 
         [Fact]
