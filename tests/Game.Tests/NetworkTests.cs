@@ -98,6 +98,17 @@ namespace Game.Tests
             return stream;
         }
 
+        /// <summary>The test itself plays the server: the game connects to it, and peer is the game's connection.</summary>
+        private NetworkStream OwnServer()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            StartGame(((IPEndPoint)listener.LocalEndpoint).Port);
+            peer = listener.AcceptTcpClient();
+            listener.Stop();
+            return peer.GetStream();
+        }
+
         private static NetMessage ReadFrame(NetworkStream stream, int code)
         {
             while (true)
@@ -293,12 +304,7 @@ namespace Game.Tests
         public void FrameInPiecesIsReadWhole()
         {
             // The server relays whole frames, so here the test itself sends the pieces.
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            StartGame(((IPEndPoint)listener.LocalEndpoint).Port);
-            peer = listener.AcceptTcpClient();
-            listener.Stop();
-            NetworkStream stream = peer.GetStream();
+            NetworkStream stream = OwnServer();
             SkillEnd got = null;
             GameEventHandler keep = args => args.ToMessageArgs<SkillEnd>(m => got = m);
             GameEventObserver.StopSpSkill += keep;
@@ -367,11 +373,7 @@ namespace Game.Tests
         [Fact]
         public void ServerResetDuringASendReportsTheFailedSend()
         {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            StartGame(((IPEndPoint)listener.LocalEndpoint).Port);
-            peer = listener.AcceptTcpClient();
-            listener.Stop();
+            OwnServer();
 
             // More than the socket buffers hold, so the write is still pending when the server resets.
             NetMessage big = NetMessage.Create(NetCode.SkillEnd, null);
